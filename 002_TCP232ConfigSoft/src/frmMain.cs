@@ -162,7 +162,7 @@ namespace TCP_232_ConfigSoft
                             dgvDeviceList.Rows[i].Cells["Col_MAC"].Value = cdif.MAC;
                             dgvDeviceList.Rows[i].Cells["Col_IP"].Value = cdif.IP;
                             dgvDeviceList.Rows[i].Cells["Col_Name"].Value = cdif.DeviceName;
-                            dgvDeviceList.Rows[i].Cells["col_linkStat"].Value = cdif.LinkStat;
+                            dgvDeviceList.Rows[i].Cells["col_linkStat"].Value = cdif.linkStat;
                         }));
                     }
                 }

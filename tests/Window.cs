@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,15 +13,28 @@ namespace Tests
 {
     /// <summary>
     /// Runs FrmMain on its own STA thread, pointed at 127.0.0.1 as the start command points it, and
-    /// reaches its controls and handlers through Invoke.
+    /// reaches its controls and handlers through Invoke. The two stand-in devices, 127.0.0.2 and
+    /// 127.0.0.3, run in this process from the first window on.
     /// </summary>
     public class Window : IDisposable
     {
         public FrmMain Form;
         readonly Thread thread;
+        static Thread devices;
+
+        public static void StartDevices()
+        {
+            if (devices != null)
+                return;
+            devices = new Thread(() => TCP232Device.Program.Main(new[] { "127.0.0.2", "127.0.0.3" }));
+            devices.IsBackground = true;
+            devices.Start();
+            Thread.Sleep(200);
+        }
 
         public Window()
         {
+            StartDevices();
             CTCP232._radioIP = "127.0.0.1";
             ManualResetEvent shown = new ManualResetEvent(false);
             thread = new Thread(() =>
@@ -47,6 +61,33 @@ namespace Tests
         public void Do(Action action)
         {
             Form.Invoke(action);
+        }
+
+        public void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !Read(done); i++)
+                Thread.Sleep(50);
+            Assert.True(Read(done), "timed out");
+        }
+
+        /// <summary>Chooses the first listed card that has a hardware address.</summary>
+        public void ChooseCard()
+        {
+            Do(() =>
+            {
+                ComboBox cmb = Get<ComboBox>("cmbSelectIP");
+                cmb.SelectedIndex = cmb.Items.Cast<string>().ToList().FindIndex(c => CReadNetCard._nciList.Any(
+                    n => c.StartsWith(n.adapter.Description + ":") && n.adapter.GetPhysicalAddress.Length == 12));
+            });
+        }
+
+        public DataGridViewRowCollection Search()
+        {
+            ChooseCard();
+            DataGridView dgv = Get<DataGridView>("dgvDeviceList");
+            Do(() => Get<Button>("btnFindDevice").PerformClick());
+            Until(() => dgv.Rows.Count == 2);
+            return dgv.Rows;
         }
 
         public void Dispose()

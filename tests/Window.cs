@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -88,6 +90,75 @@ namespace Tests
             Do(() => Get<Button>("btnFindDevice").PerformClick());
             Until(() => dgv.Rows.Count == 2);
             return dgv.Rows;
+        }
+
+        /// <summary>Clicks the row of the device at ip, as a user selects a device.</summary>
+        public void Click(string ip)
+        {
+            DataGridView dgv = Get<DataGridView>("dgvDeviceList");
+            Do(() => typeof(FrmMain).GetMethod("dgvDeviceList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form,
+                new object[] { dgv, new DataGridViewCellEventArgs(0, dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Col_IP"].Value == ip).Index) }));
+        }
+
+        /// <summary>A field as the device holds it: a box's text, a check box's 1 or 0, a list's index.</summary>
+        public string Value(string name)
+        {
+            return Read(() =>
+            {
+                object c = typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+                if (c is CheckBox)
+                    return ((CheckBox)c).Checked ? "1" : "0";
+                if (c is ComboBox && !name.StartsWith("cmbRS485Baud") && !name.StartsWith("cmbRS485DataBit"))
+                    return ((ComboBox)c).SelectedIndex.ToString();
+                return ((Control)c).Text;
+            });
+        }
+
+        public string[] Messages()
+        {
+            return Read(() => Get<ListBox>("lstMsg").Items.Cast<string>().ToArray());
+        }
+
+        /// <summary>Waits until the message list holds a line that contains text.</summary>
+        public void UntilMessage(string text)
+        {
+            Until(() => Get<ListBox>("lstMsg").Items.Cast<string>().Any(m => m.Contains(text)));
+        }
+
+        /// <summary>Sends one command to a device straight from the test and returns its reply.</summary>
+        public static string Ask(string mac, string cmd)
+        {
+            using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                udp.Client.ReceiveTimeout = 5000;
+                byte[] frame = MyConvert.StringToByteArray("<" + mac + ">,<00:00:00:00:00:01>," + cmd + "\r\n");
+                udp.Send(frame, frame.Length, new IPEndPoint(IPAddress.Loopback, 5000));
+                IPEndPoint from = null;
+                return MyConvert.ByteArrayToString(udp.Receive(ref from)).Substring(20);
+            }
+        }
+
+        /// <summary>The stand-in device's factory values at 127.0.0.last, by the control that shows each.</summary>
+        public static string[][] Factory(int last)
+        {
+            return new[]
+            {
+                new[] { "cbDHCPEnable", "0" }, new[] { "tbGateWay", "127.0.0.1" }, new[] { "tbMask", "255.0.0.0" },
+                new[] { "tbIP", "127.0.0." + last }, new[] { "tbPort", "20108" }, new[] { "cbDynPortEnable", "0" },
+                new[] { "cmbModel", "0" }, new[] { "cmbSelectLinkMode", "0" }, new[] { "tbDIP", "127.0.0.1" },
+                new[] { "tbDPort", "8234" }, new[] { "tbName", "TCP232-" + last }, new[] { "tbWID", "100" + last },
+                new[] { "tbRestIM", "3600" }, new[] { "cmbTcpreg", "0" }, new[] { "tbUsrreg", "REG" + last },
+                new[] { "Cmb_HeartEnable", "1" }, new[] { "tbSendTime", "30" }, new[] { "tbThearTDT", "HEART" + last },
+                new[] { "cmbRS485Baud", "115200" }, new[] { "cmbRS485DataBit", "8" }, new[] { "cmbRS485StopBit", "1" },
+                new[] { "cmbRS485ParityBit", "0" }, new[] { "tbPackByte", "4" }, new[] { "tbPackLen", "1024" },
+                new[] { "cmbUheartEn", "0" }, new[] { "tbUheartIm", "0" }, new[] { "tbUhearTDT", "UHEART" + last }
+            };
+        }
+
+        public void AssertFields(string[][] expected)
+        {
+            foreach (string[] f in expected)
+                Assert.Equal(f[0] + "=" + f[1], f[0] + "=" + Value(f[0]));
         }
 
         public void Dispose()

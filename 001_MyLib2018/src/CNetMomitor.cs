@@ -331,6 +331,9 @@ namespace MyLib2018
                case enExeStatus.GETDYNPORTASK:
                case enExeStatus.SETDYNPORTASK:
                    break;
+               default:
+                   CTCP232.ProssData(mac, ip, recCmd);
+                   break;
           
            }
        }

@@ -67,6 +67,31 @@ namespace Tests
         }
 
         [Fact]
+        public void TypedCommandReachesTheDeviceAsTypedAndItsReplyIsShown()
+        {
+            using (Window w = new Window())
+            {
+                w.Search();
+                w.Click("127.0.0.2");
+                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Do(() =>
+                {
+                    w.Get<ListBox>("lstMsg").Items.Clear();
+                    w.Get<TextBox>("tbAtCmd").Text = "AT+NAME=?";
+                    w.Get<Button>("btnSendAtCmd").PerformClick();
+                });
+                w.UntilMessage("+NAME:");
+                w.Do(() =>
+                {
+                    w.Get<TextBox>("tbAtCmd").Text = "AT+NOSUCH";
+                    w.Get<Button>("btnSendAtCmd").PerformClick();
+                });
+                w.UntilMessage("ERROR");
+                Assert.Equal(new[] { "AT+NAME=?", "      +NAME:TCP232-2\r\n", "AT+NOSUCH", "      ERROR\r\n" }, w.Messages());
+            }
+        }
+
+        [Fact]
         public void ResetEchoesTheDevicesReply()
         {
             using (Window w = new Window())

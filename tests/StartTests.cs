@@ -21,5 +21,30 @@ namespace Tests
                 Assert.StartsWith("TCP-232配置软件", w.Read(() => w.Form.Text));
             }
         }
+
+        [Fact]
+        public void ClearEmptiesTheMessageList()
+        {
+            using (Window w = new Window())
+            {
+                w.Do(() => w.Get<ToolStripMenuItem>("smtClearlstMsg").PerformClick());
+                Assert.Empty(w.Messages());
+            }
+        }
+
+        [Fact]
+        public void HeaderClickSendsNothingAndLeavesTheFieldsEmpty()
+        {
+            using (Window w = new Window())
+            {
+                CTCP232._currSelectMac = "";
+                int before = w.Messages().Length;
+                w.Do(() => typeof(TCP_232_ConfigSoft.FrmMain).GetMethod("dgvDeviceList_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(w.Form, new object[] { w.Get<DataGridView>("dgvDeviceList"), new DataGridViewCellEventArgs(0, -1) }));
+                Assert.Equal(before, w.Messages().Length);
+                Assert.Equal("", CTCP232._currSelectMac);
+                Assert.Equal("", w.Value("tbName"));
+            }
+        }
     }
 }

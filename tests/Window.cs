@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -16,13 +17,20 @@ namespace Tests
     /// <summary>
     /// Runs FrmMain on its own STA thread, pointed at 127.0.0.1 as the start command points it, and
     /// reaches its controls and handlers through Invoke. The two stand-in devices, 127.0.0.2 and
-    /// 127.0.0.3, run in this process from the first window on.
+    /// 127.0.0.3, run in this process from the first window on. Mono's registry emulation is pointed at
+    /// a folder of the tests' own before anything reads it.
     /// </summary>
     public class Window : IDisposable
     {
         public FrmMain Form;
         readonly Thread thread;
         static Thread devices;
+        public static readonly string RegistryPath = Path.Combine(Path.GetTempPath(), "tcp232-tests-" + Guid.NewGuid());
+
+        static Window()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryPath);
+        }
 
         public static void StartDevices()
         {

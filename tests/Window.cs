@@ -45,6 +45,9 @@ namespace Tests
         public Window()
         {
             StartDevices();
+            // Every window meets the devices with their factory values.
+            Ask("02:00:7F:00:00:02", "AT+DEFAULT");
+            Ask("02:00:7F:00:00:03", "AT+DEFAULT");
             CTCP232._radioIP = "127.0.0.1";
             ManualResetEvent shown = new ManualResetEvent(false);
             thread = new Thread(() =>

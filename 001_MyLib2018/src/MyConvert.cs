@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Text;
 
@@ -19,11 +20,15 @@ namespace MyLib2018
        }
 
        /// <summary>
-       /// Opens the address in the default browser.
+       /// Opens the address in the default browser: through the shell on Windows, through xdg-open
+       /// under Mono elsewhere, whose shell does not take web addresses.
        /// </summary>
        public static void OpenLink(string url)
        {
-           Process.Start(url);
+           if (Environment.OSVersion.Platform == PlatformID.Unix)
+               Process.Start("xdg-open", url);
+           else
+               Process.Start(url);
        }
     }
 }

@@ -12,9 +12,7 @@ namespace Tests
         {
             using (Window w = new Window())
             {
-                w.Search();
-                w.Click("127.0.0.2");
-                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Select("127.0.0.2");
                 w.AssertFields(Window.Factory(2));
                 Assert.True(w.Read(() => w.Get<Button>("btnCfg").Enabled));
             }
@@ -25,9 +23,7 @@ namespace Tests
         {
             using (Window w = new Window())
             {
-                w.Search();
-                w.Click("127.0.0.3");
-                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Select("127.0.0.3");
                 w.Do(() =>
                 {
                     w.Get<TextBox>("tbName").Text = "PUMP";
@@ -51,9 +47,7 @@ namespace Tests
         {
             using (Window w = new Window())
             {
-                w.Search();
-                w.Click("127.0.0.3");
-                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Select("127.0.0.3");
                 Window.Ask(Mac3, "AT+NAME=CHANGED");
                 Window.Ask(Mac3, "AT+MODEL=3");
                 w.Do(() =>
@@ -71,9 +65,7 @@ namespace Tests
         {
             using (Window w = new Window())
             {
-                w.Search();
-                w.Click("127.0.0.2");
-                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Select("127.0.0.2");
                 w.Do(() =>
                 {
                     w.Get<ListBox>("lstMsg").Items.Clear();
@@ -96,9 +88,7 @@ namespace Tests
         {
             using (Window w = new Window())
             {
-                w.Search();
-                w.Click("127.0.0.2");
-                w.Until(() => w.Get<TextBox>("tbUhearTDT").Text != "");
+                w.Select("127.0.0.2");
                 w.Do(() =>
                 {
                     w.Get<ListBox>("lstMsg").Items.Clear();

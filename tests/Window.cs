@@ -111,6 +111,14 @@ namespace Tests
                 new object[] { dgv, new DataGridViewCellEventArgs(0, dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Col_IP"].Value == ip).Index) }));
         }
 
+        /// <summary>Searches, clicks the device at ip and waits until its last field is read.</summary>
+        public void Select(string ip)
+        {
+            Search();
+            Click(ip);
+            Until(() => Get<TextBox>("tbUhearTDT").Text != "");
+        }
+
         /// <summary>A field as the device holds it: a box's text, a check box's 1 or 0, a list's index.</summary>
         public string Value(string name)
         {

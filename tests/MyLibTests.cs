@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MyLib2018;
@@ -15,18 +14,10 @@ namespace Tests
     {
         const string Mac3 = "02:00:7F:00:00:03";
 
-        static NetCardInfo CardWithMac()
-        {
-            Window.StartDevices();
-            if (CReadNetCard._nciList.Count == 0)
-                CReadNetCard.GetNetworkInterfaceMessage();
-            return CReadNetCard._nciList.First(n => n.adapter.GetPhysicalAddress.Length == 12 && n.IPv4List.Count > 0);
-        }
-
         [Fact]
         public void NetMomitorChainWritesEveryValueThenReadsItBack()
         {
-            CNetMomitor.csni.Description = CardWithMac().adapter.Description;
+            CNetMomitor.csni.Description = Window.CardWithMac().adapter.Description;
             CNetMomitor._radioIP = "127.0.0.1";
             CNetMomitor._currSelectMac = Mac3;
             CNetMomitor.CreateRecThread();
@@ -47,14 +38,12 @@ namespace Tests
             CNetMomitor.ResetControls = f => { };
 
             CNetMomitor.SendSetCmd(Mac3, "127.0.0.1", enExeStatus.SETDHCPASK, "DHCP", CNetMomitor.SetGetDHCP);
-            for (int i = 0; i < 200 && !read.ContainsKey("PINGPARAM"); i++)
-                Thread.Sleep(50);
+            Window.Wait(() => read.ContainsKey("PINGPARAM"));
             Assert.Equal(sent.OrderBy(p => p.Key), read.OrderBy(p => p.Key));
             Assert.Equal("+PINGIP:127.0.0.7\r\n", Window.Ask(Mac3, "AT+PINGIP=?"));
 
             CNetMomitor.SendGetCmd(Mac3, "127.0.0.1", "AT+DEFAULT\r\n", enExeStatus.DEFAULTASK);
-            for (int i = 0; i < 200 && read["NAME"] != "TCP232-3"; i++)
-                Thread.Sleep(50);
+            Window.Wait(() => read["NAME"] == "TCP232-3");
             Assert.Equal("TCP232-3", read["NAME"]);
         }
 
@@ -70,7 +59,7 @@ namespace Tests
         [Fact]
         public void GetLocalMACFormatsTheCardsAddressOrGivesZeros()
         {
-            NetCardInfo card = CardWithMac();
+            NetCardInfo card = Window.CardWithMac();
             string hex = card.adapter.GetPhysicalAddress;
             string mac = string.Join(":", Enumerable.Range(0, 6).Select(i => hex.Substring(2 * i, 2)));
             Assert.Equal(mac, CNetMomitor.GetLocalMAC(new CSimpleNetInfo { Description = card.adapter.Description }));
@@ -95,7 +84,7 @@ namespace Tests
         [Fact]
         public void CardTypesComeFromTheRegistry()
         {
-            CardWithMac();
+            Window.CardWithMac();
             NetworkInterface[] cards = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.GetIPProperties().UnicastAddresses
                 .Any(a => a.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)).ToArray();
             string id = cards[0].Id;
@@ -131,7 +120,7 @@ namespace Tests
         [Fact]
         public void WindowLeavesOutAVirtualCard()
         {
-            NetCardInfo card = CardWithMac();
+            NetCardInfo card = Window.CardWithMac();
             try
             {
                 SetCard(card.adapter.Id, "ROOT\\NET", 1);

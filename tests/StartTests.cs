@@ -39,8 +39,7 @@ namespace Tests
             {
                 CTCP232._currSelectMac = "";
                 int before = w.Messages().Length;
-                w.Do(() => typeof(TCP_232_ConfigSoft.FrmMain).GetMethod("dgvDeviceList_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(w.Form, new object[] { w.Get<DataGridView>("dgvDeviceList"), new DataGridViewCellEventArgs(0, -1) }));
+                w.ClickRow(-1);
                 Assert.Equal(before, w.Messages().Length);
                 Assert.Equal("", CTCP232._currSelectMac);
                 Assert.Equal("", w.Value("tbName"));

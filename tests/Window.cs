@@ -76,21 +76,36 @@ namespace Tests
             Form.Invoke(action);
         }
 
-        public void Until(Func<bool> done)
+        /// <summary>Waits up to 10 s until done holds.</summary>
+        public static void Wait(Func<bool> done)
         {
-            for (int i = 0; i < 200 && !Read(done); i++)
+            for (int i = 0; i < 200 && !done(); i++)
                 Thread.Sleep(50);
-            Assert.True(Read(done), "timed out");
+            Assert.True(done(), "timed out");
         }
 
-        /// <summary>Chooses the first listed card that has a hardware address.</summary>
+        public void Until(Func<bool> done)
+        {
+            Wait(() => Read(done));
+        }
+
+        /// <summary>The first card with an IPv4 address and a hardware address, read once if none is listed yet.</summary>
+        public static NetCardInfo CardWithMac()
+        {
+            StartDevices();
+            if (CReadNetCard._nciList.Count == 0)
+                CReadNetCard.GetNetworkInterfaceMessage();
+            return CReadNetCard._nciList.First(n => n.adapter.GetPhysicalAddress.Length == 12 && n.IPv4List.Count > 0);
+        }
+
+        /// <summary>Chooses that card in "选择网卡", as listed there.</summary>
         public void ChooseCard()
         {
+            NetCardInfo card = CardWithMac();
             Do(() =>
             {
                 ComboBox cmb = Get<ComboBox>("cmbSelectIP");
-                cmb.SelectedIndex = cmb.Items.Cast<string>().ToList().FindIndex(c => CReadNetCard._nciList.Any(
-                    n => c.StartsWith(n.adapter.Description + ":") && n.adapter.GetPhysicalAddress.Length == 12));
+                cmb.SelectedIndex = cmb.Items.IndexOf(card.adapter.Description + ":" + card.IPv4List[0]);
             });
         }
 
@@ -103,12 +118,18 @@ namespace Tests
             return dgv.Rows;
         }
 
+        /// <summary>Raises the device list's CellClick for a row; -1 is the header row.</summary>
+        public void ClickRow(int row)
+        {
+            Do(() => typeof(FrmMain).GetMethod("dgvDeviceList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form,
+                new object[] { Get<DataGridView>("dgvDeviceList"), new DataGridViewCellEventArgs(0, row) }));
+        }
+
         /// <summary>Clicks the row of the device at ip, as a user selects a device.</summary>
         public void Click(string ip)
         {
             DataGridView dgv = Get<DataGridView>("dgvDeviceList");
-            Do(() => typeof(FrmMain).GetMethod("dgvDeviceList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form,
-                new object[] { dgv, new DataGridViewCellEventArgs(0, dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Col_IP"].Value == ip).Index) }));
+            ClickRow(Read(() => dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Col_IP"].Value == ip).Index));
         }
 
         /// <summary>Searches, clicks the device at ip and waits until its last field is read.</summary>
@@ -124,10 +145,10 @@ namespace Tests
         {
             return Read(() =>
             {
-                object c = typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+                object c = Get<object>(name);
                 if (c is CheckBox)
                     return ((CheckBox)c).Checked ? "1" : "0";
-                if (c is ComboBox && !name.StartsWith("cmbRS485Baud") && !name.StartsWith("cmbRS485DataBit"))
+                if (c is ComboBox && name != "cmbRS485Baud" && name != "cmbRS485DataBit")
                     return ((ComboBox)c).SelectedIndex.ToString();
                 return ((Control)c).Text;
             });

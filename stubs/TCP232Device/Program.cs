@@ -55,7 +55,8 @@ namespace TCP232Device
                 return "ERROR\r\n";
             string key = cmd.Substring(3, eq - 3);
             string val = cmd.Substring(eq + 1);
-            if (val != "?")
+            // "AT+KEY=?" and "AT+KEY=args?" are queries; anything else sets the value.
+            if (!val.EndsWith("?"))
             {
                 param[key] = val;
                 return "OK\r\n";

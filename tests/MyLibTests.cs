@@ -48,6 +48,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ReadTimeSwHandsTheReplyToTheDelegateOfItsMode()
+        {
+            CNetMomitor.csni.Description = Window.CardWithMac().adapter.Description;
+            CNetMomitor._radioIP = "127.0.0.1";
+            CNetMomitor._currSelectMac = Mac3;
+            CNetMomitor.CreateRecThread();
+            CNetMomitor.DisplayMsg = m => { };
+            Assert.Equal("OK\r\n", Window.Ask(Mac3, "AT+TIMESW=1,1,08:00-18:00"));
+            List<string> got = new List<string>();
+            CNetMomitor.SetGetTimeSw = v => { lock (got) got.Add("mode 1: " + v); return null; };
+            CNetMomitor.SetGetTimeSw2 = v => { lock (got) got.Add("mode 3: " + v); return null; };
+
+            CNetMomitor.ReadTimeSw();
+            Window.Wait(() => got.Count == 1);
+            CNetMomitor.ReadTimeSw("3");
+            Window.Wait(() => got.Count == 2);
+            Assert.Equal(new[] { "mode 1: 1,1,08:00-18:00", "mode 3: 1,1,08:00-18:00" }, got);
+        }
+
+        [Fact]
         public void GetStringValNeedsPlusColonAndCarriageReturn()
         {
             Assert.Equal("Pump1", CNetMomitor.GetStringVal("<02:00:7F:00:00:02>,+NAME:Pump1\r\nOK"));

@@ -269,6 +269,12 @@ namespace MyLib2018
                case enExeStatus.GETLINKSTATASK:
                    AskGetCmd(recCmd, "+PINGSTAT:", SetGetLinkStat);
                    break;
+               case enExeStatus.GETTIMESWASK:
+                   AskGetCmd(recCmd, "+TIMESW:", SetGetTimeSw);
+                   break;
+               case enExeStatus.GETTIMESW2ASK:
+                   AskGetCmd(recCmd, "+TIMESW:", SetGetTimeSw2);
+                   break;
                case enExeStatus.SETDHCPASK:
                    AskSendSetCmd(recCmd);
                    // Pauses between set commands so the device has time to apply each value before

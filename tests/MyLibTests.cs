@@ -14,13 +14,20 @@ namespace Tests
     {
         const string Mac3 = "02:00:7F:00:00:03";
 
-        [Fact]
-        public void NetMomitorChainWritesEveryValueThenReadsItBack()
+        /// <summary>Points CNetMomitor at stand-in device 3 through a card with a hardware address.</summary>
+        static void SelectDevice3()
         {
             CNetMomitor.csni.Description = Window.CardWithMac().adapter.Description;
             CNetMomitor._radioIP = "127.0.0.1";
             CNetMomitor._currSelectMac = Mac3;
             CNetMomitor.CreateRecThread();
+            CNetMomitor.DisplayMsg = m => { };
+        }
+
+        [Fact]
+        public void NetMomitorChainWritesEveryValueThenReadsItBack()
+        {
+            SelectDevice3();
             Dictionary<string, string> sent = new Dictionary<string, string> { { "DHCP", "1" }, { "GATEWAY", "127.0.0.9" },
                 { "MASK", "255.255.0.0" }, { "IP", "127.0.0.8" }, { "PINGIP", "127.0.0.7" }, { "NAME", "VALVE" }, { "PINGPARAM", "5,60" } };
             Dictionary<string, string> read = new Dictionary<string, string>();
@@ -33,7 +40,6 @@ namespace Tests
             CNetMomitor.SetGetDHCP = fields[0]; CNetMomitor.SetGetGateWay = fields[1]; CNetMomitor.SetGetMask = fields[2];
             CNetMomitor.SetGetIP = fields[3]; CNetMomitor.SetGetPingIP = fields[4]; CNetMomitor.SetGetName = fields[5];
             CNetMomitor.SetGetPingParam = fields[6];
-            CNetMomitor.DisplayMsg = m => { };
             CNetMomitor.controlsEnable = f => { };
             CNetMomitor.ResetControls = f => { };
 
@@ -50,11 +56,7 @@ namespace Tests
         [Fact]
         public void ReadTimeSwHandsTheReplyToTheDelegateOfItsMode()
         {
-            CNetMomitor.csni.Description = Window.CardWithMac().adapter.Description;
-            CNetMomitor._radioIP = "127.0.0.1";
-            CNetMomitor._currSelectMac = Mac3;
-            CNetMomitor.CreateRecThread();
-            CNetMomitor.DisplayMsg = m => { };
+            SelectDevice3();
             Assert.Equal("OK\r\n", Window.Ask(Mac3, "AT+TIMESW=1,1,08:00-18:00"));
             List<string> got = new List<string>();
             CNetMomitor.SetGetTimeSw = v => { lock (got) got.Add("mode 1: " + v); return null; };

@@ -1,6 +1,9 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using MyLib2018;
 using Xunit;
 
 namespace Tests
@@ -21,6 +24,21 @@ namespace Tests
                     Assert.Equal(new[] { "TCP232-2|127.0.0.2|02:00:7F:00:00:02|CONNECTED",
                                          "TCP232-3|127.0.0.3|02:00:7F:00:00:03|DISCONNECTED" }, listed);
                 }
+
+                // A device whose query replies end with an OK line is listed with its name and link status too.
+                using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.9"), 0)))
+                {
+                    IPEndPoint program = new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)CTCP232.udp.Client.LocalEndPoint).Port);
+                    foreach (string body in new[] { "OK\r\n", "+NAME:TCP232-9\r\nOK\r\n", "+PINGSTAT:CONNECTED\r\nOK\r\n" })
+                    {
+                        byte[] frame = MyConvert.StringToByteArray("<02:00:7F:00:00:09>," + body);
+                        device.Send(frame, frame.Length, program);
+                    }
+                }
+                DataGridView dgv = w.Get<DataGridView>("dgvDeviceList");
+                w.Until(() => dgv.Rows.Count == 3);
+                Assert.Equal(new object[] { "TCP232-9", "127.0.0.9", "02:00:7F:00:00:09", "CONNECTED" },
+                    w.Read(() => new[] { "Col_Name", "Col_IP", "Col_MAC", "col_linkstat" }.Select(c => dgv.Rows[2].Cells[c].Value).ToArray()));
             }
         }
     }

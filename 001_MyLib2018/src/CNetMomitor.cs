@@ -200,8 +200,9 @@ namespace MyLib2018
                if (exeStatus == enExeStatus.RADIO)
                {
                    // During discovery an "OK" reply registers the device, then its name is asked
-                   // for; the name reply in turn triggers the link status query.
-                   if (recCmd.Contains("OK\r\n"))
+                   // for; the name reply in turn triggers the link status query. A query reply may
+                   // end with an OK line too, so only a reply without a "+" value counts as OK.
+                   if (recCmd.Contains("OK\r\n") && !recCmd.Contains("+"))
                    {
                        AskRadioAT(recCmd, mac, point.Address.ToString());
 

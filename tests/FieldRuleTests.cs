@@ -63,6 +63,19 @@ namespace Tests
                         Assert.True(w.Get<TextBox>(hb[1]).Enabled && w.Get<TextBox>(hb[2]).Enabled);
                     }
                 });
+
+                // Read from a device in a server mode, the destination opens again in client and UDP mode.
+                w.Select("127.0.0.2");
+                w.Do(() =>
+                {
+                    foreach (int mode in new[] { 1, 2 })
+                    {
+                        w.Get<ComboBox>("cmbModel").SelectedIndex = 0;
+                        Assert.False(w.Get<TextBox>("tbDIP").Enabled || w.Get<TextBox>("tbDPort").Enabled || w.Get<ComboBox>("cmbSelectLinkMode").Enabled);
+                        w.Get<ComboBox>("cmbModel").SelectedIndex = mode;
+                        Assert.True(w.Get<TextBox>("tbDIP").Enabled && w.Get<TextBox>("tbDPort").Enabled && w.Get<ComboBox>("cmbSelectLinkMode").Enabled);
+                    }
+                });
             }
         }
     }

@@ -770,13 +770,20 @@ namespace TCP_232_ConfigSoft
             else
             {
                 // Without a dynamic port, the server modes 0 and 3 disable the destination fields.
-                // Modes 1 and 2 leave their enabled state as it is.
+                // Modes 1 and 2 enable them again while the device controls are enabled.
                 if (cmbModel.SelectedIndex == 0 || cmbModel.SelectedIndex == 3)
                 {
                     cmbSelectLinkMode.Enabled = false;
                     tbDIP.Enabled = false;
                     tbDoMainName.Enabled = false;
                     tbDPort.Enabled = false;
+                }
+                else
+                {
+                    cmbSelectLinkMode.Enabled = cmbModel.Enabled;
+                    tbDIP.Enabled = cmbModel.Enabled;
+                    tbDoMainName.Enabled = cmbModel.Enabled;
+                    tbDPort.Enabled = cmbModel.Enabled;
                 }
             }
         }

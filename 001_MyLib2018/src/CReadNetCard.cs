@@ -41,6 +41,7 @@ namespace MyLib2018
                 {
                     string pnpInstanceID = rk.GetValue("PnpInstanceID", "").ToString();
                     int mediaSubType = Convert.ToInt32(rk.GetValue("MediaSubType", 0));
+                    rk.Close();
 
                     // An ID starting with PCI or USB marks a hardware adapter; that check wins
                     // over MediaSubType, which otherwise gives 1 for virtual and 2 for wireless.
@@ -109,6 +110,7 @@ namespace MyLib2018
                 {
                     string pnpInstanceID = rk.GetValue("PnpInstanceID", "").ToString();
                     int mediaSubType = Convert.ToInt32(rk.GetValue("MediaSubType", 0));
+                    rk.Close();
 
                     if (pnpInstanceID.Length > 3 &&
                         pnpInstanceID.Substring(0, 3) == "PCI")

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -15,14 +16,15 @@ namespace Tests
         {
             using (Window w = new Window())
             {
+                DataGridView dgv = w.Get<DataGridView>("dgvDeviceList");
+                Func<string[]> listed = () => w.Read(() => dgv.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|",
+                    r.Cells["Col_Name"].Value, r.Cells["Col_IP"].Value, r.Cells["Col_MAC"].Value, r.Cells["col_linkstat"].Value)).OrderBy(r => r).ToArray());
+                string[] stubs = { "TCP232-2|127.0.0.2|02:00:7F:00:00:02|CONNECTED", "TCP232-3|127.0.0.3|02:00:7F:00:00:03|DISCONNECTED" };
                 for (int i = 0; i < 2; i++)
                 {
-                    DataGridViewRowCollection rows = w.Search();
+                    w.Search();
                     Thread.Sleep(500);
-                    string[] listed = w.Read(() => rows.Cast<DataGridViewRow>().Select(r => string.Join("|",
-                        r.Cells["Col_Name"].Value, r.Cells["Col_IP"].Value, r.Cells["Col_MAC"].Value, r.Cells["col_linkstat"].Value)).OrderBy(r => r).ToArray());
-                    Assert.Equal(new[] { "TCP232-2|127.0.0.2|02:00:7F:00:00:02|CONNECTED",
-                                         "TCP232-3|127.0.0.3|02:00:7F:00:00:03|DISCONNECTED" }, listed);
+                    Assert.Equal(stubs, listed());
                 }
 
                 // A device whose query replies end with an OK line is listed with its name and link status too.
@@ -35,10 +37,8 @@ namespace Tests
                         device.Send(frame, frame.Length, program);
                     }
                 }
-                DataGridView dgv = w.Get<DataGridView>("dgvDeviceList");
                 w.Until(() => dgv.Rows.Count == 3);
-                Assert.Equal(new object[] { "TCP232-9", "127.0.0.9", "02:00:7F:00:00:09", "CONNECTED" },
-                    w.Read(() => new[] { "Col_Name", "Col_IP", "Col_MAC", "col_linkstat" }.Select(c => dgv.Rows[2].Cells[c].Value).ToArray()));
+                Assert.Equal(stubs.Concat(new[] { "TCP232-9|127.0.0.9|02:00:7F:00:00:09|CONNECTED" }), listed());
             }
         }
     }

@@ -67,7 +67,7 @@ namespace MyLib2018
                 }
                
                 nci.adapter.Id = adapter.Id;
-                nci.adapter.Name = adapter.Name.ToString();
+                nci.adapter.Name = adapter.Name;
                 nci.adapter.Description = adapter.Description;
                 nci.adapter.NetworkInterfaceType = adapter.NetworkInterfaceType.ToString();
                 nci.adapter.IsReceiveOnly = adapter.IsReceiveOnly.ToString();
@@ -80,8 +80,7 @@ namespace MyLib2018
                     // Only IPv4 addresses are kept; IPv6 entries are skipped.
                     if (ipinfo.Address.AddressFamily == AddressFamily.InterNetwork)
                     {
-                        string ipv4 = ipinfo.Address.ToString();//"IPv4"
-                        nci.IPv4List.Add(ipv4);
+                        nci.IPv4List.Add(ipinfo.Address.ToString());
                     }
                 }
 

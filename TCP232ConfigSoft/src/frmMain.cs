@@ -32,7 +32,7 @@ namespace TCP_232_ConfigSoft
                 {
                     if (inf.fCardType != NetCardType.未知网卡.ToString() && inf.IPv4List.Count>0)
                     {
-                        cmbSelectIP.Items.Add(inf.adapter.Description.ToString() + ":" + inf.IPv4List[0].ToString());
+                        cmbSelectIP.Items.Add(inf.adapter.Description + ":" + inf.IPv4List[0]);
                     }
                 }
             }
@@ -114,7 +114,6 @@ namespace TCP_232_ConfigSoft
             cmbUheartEn.SelectedIndex = 0;
             Cmb_HeartEnable.SelectedIndex = 0;
             ShowlstMsgCaption();
-            DateTime dt = DateTime.Now;
             // The domain box sits exactly over the IP box. The link mode decides which one is
             // visible.
             tbDoMainName.Left = tbDIP.Left;
@@ -271,7 +270,6 @@ namespace TCP_232_ConfigSoft
         #region=====显示返回信息=====
         private void DisplayInfo(string msg)
         {
-            DateTime dt = DateTime.Now;
             this.Invoke(new EventHandler(delegate
             {
  

@@ -115,13 +115,13 @@ namespace MyLib2018
                if (sni.Description == nci.adapter.Description)
                {
                    // Expects at least 12 hex characters; a shorter address makes Substring throw.
-                   string _stac= nci.adapter.GetPhysicalAddress;
-                   mac = _stac.Substring(0, 2) + ":"
-                        + _stac.Substring(2, 2) + ":"
-                        + _stac.Substring(4, 2) + ":"
-                        + _stac.Substring(6, 2) + ":"
-                        + _stac.Substring(8, 2) + ":"
-                        + _stac.Substring(10, 2);
+                   string address= nci.adapter.GetPhysicalAddress;
+                   mac = address.Substring(0, 2) + ":"
+                        + address.Substring(2, 2) + ":"
+                        + address.Substring(4, 2) + ":"
+                        + address.Substring(6, 2) + ":"
+                        + address.Substring(8, 2) + ":"
+                        + address.Substring(10, 2);
 
                    break;
                }
@@ -348,11 +348,11 @@ namespace MyLib2018
        public static void RadioAT()
        {
            // Discovery uses the all-zero target MAC so every device answers.
-           IPEndPoint friP = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
+           IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
            exeStatus = enExeStatus.RADIO;
 
-            byte[] vs = MyConvert.StringToByteArray("<00:00:00:00:00:00>,<" + GetLocalMAC(csni) + ">,AT\r\n");
-           udp.Send(vs, vs.Length, friP);
+            byte[] bytes = MyConvert.StringToByteArray("<00:00:00:00:00:00>,<" + GetLocalMAC(csni) + ">,AT\r\n");
+           udp.Send(bytes, bytes.Length, endPoint);
 
        }
 
@@ -394,10 +394,10 @@ namespace MyLib2018
 
        public static void GetDeviceName(string mac, string ip)
        {
-           IPEndPoint friP = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
+           IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
 
-            byte[] vs = MyConvert.StringToByteArray("<" + mac + ">,<" + GetLocalMAC(csni) + ">,AT+NAME=?\r\n");
-           udp.Send(vs, vs.Length, friP);
+            byte[] bytes = MyConvert.StringToByteArray("<" + mac + ">,<" + GetLocalMAC(csni) + ">,AT+NAME=?\r\n");
+           udp.Send(bytes, bytes.Length, endPoint);
        }
 
        public static void AskGetDeviceName(string recCmd,string mac)
@@ -449,9 +449,9 @@ namespace MyLib2018
        /// </summary>
        public static void SendGetCmd(string mac, string ip, string atCmd, enExeStatus stat)
        {
-           IPEndPoint friP = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
+           IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
            
-            byte[] vs = MyConvert.StringToByteArray("<" + mac + ">,<" + GetLocalMAC(csni) + ">," + atCmd);
+            byte[] bytes = MyConvert.StringToByteArray("<" + mac + ">,<" + GetLocalMAC(csni) + ">," + atCmd);
            exeStatus = stat;
            // Discovery traffic is not echoed to the message view.
            if (stat != enExeStatus.RADIO)
@@ -461,7 +461,7 @@ namespace MyLib2018
                    DisplayMsg(atCmd);
                }
            }
-           udp.Send(vs, vs.Length, friP);
+           udp.Send(bytes, bytes.Length, endPoint);
          
        }
 
@@ -490,25 +490,25 @@ namespace MyLib2018
        public static void SendSetCmd(string mac, string ip, enExeStatus stat, string atCmd, SetGetDelegate getParam)
        {
            exeStatus = stat;
-           IPEndPoint friP = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
+           IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
            string _atcmd = "<" + mac + ">,<" + GetLocalMAC(csni) + ">,AT+" + atCmd + "=" + getParam(null) + "\r\n";
-            byte[] vs = MyConvert.StringToByteArray(_atcmd);
+            byte[] bytes = MyConvert.StringToByteArray(_atcmd);
            // Cuts the frame one character before its first 'T', which is the "A" of "AT" since the
            // framing MACs hold only hex digits and ':'.
            DisplayMsg(_atcmd.Substring(_atcmd.IndexOf('T') - 1, _atcmd.Length - (_atcmd.IndexOf('T') - 1)));
 
-           udp.Send(vs, vs.Length, friP);
+           udp.Send(bytes, bytes.Length, endPoint);
        }
 
        public static void SendSetCmd(string mac, string ip, enExeStatus stat, string atCmd, SetGetDelegate getParam,string action=null)
        {
            exeStatus = stat;
-           IPEndPoint friP = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
+           IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(_radioIP), 5000);
            string _atcmd = "<" + mac + ">,<" + GetLocalMAC(csni) + ">,AT+" + atCmd + "=" + getParam(action) + "\r\n";
-            byte[] vs = MyConvert.StringToByteArray(_atcmd);
+            byte[] bytes = MyConvert.StringToByteArray(_atcmd);
            DisplayMsg(_atcmd.Substring(_atcmd.IndexOf('T') - 1, _atcmd.Length - (_atcmd.IndexOf('T') - 1)));
 
-           udp.Send(vs, vs.Length, friP);
+           udp.Send(bytes, bytes.Length, endPoint);
        }
 
        public static void AskSendSetCmd(string recCmd)
